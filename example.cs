@@ -2,7 +2,6 @@
 #:property PublishAot=false
 #:include src/UI_Manager.cs
 #:include stubs/UnityEngine.cs
-// Plays Unity's part: builds the button and sends it the UI events.
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,6 +3,7 @@ using UnityEngine.UI;
 using System.Collections;
 public class UI_Manager : MonoBehaviour {
     private Color originalColor;
+    private Image[] cooldownImages = { };
 
     public void ButtonPress() {
         gameObject.GetComponent<RectTransform>().localScale = new Vector2(1.2f, 1.2f);
@@ -31,11 +32,17 @@ public class UI_Manager : MonoBehaviour {
         Image[] imageChildren = GetComponentsInChildren<Image>();
         InputControl(imageChildren, false);
         // The same array is re-enabled, so images added during the delay stay untouched.
+        cooldownImages = imageChildren;
         StartCoroutine("ClickDelay", imageChildren);
     }
 
     private IEnumerator ClickDelay(Image[] attachedImages) {
         yield return new WaitForSeconds(0.5f);
         InputControl(attachedImages, true);
+        cooldownImages = new Image[0];
+    }
+
+    private void OnDisable() {
+        InputControl(cooldownImages, true);
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, with just what UI_Manager uses.
+// Stand-in for the Unity engine.
 using System.Collections;
 using System.Reflection;
 namespace UnityEngine {
@@ -7,7 +7,6 @@ namespace UnityEngine {
     public record WaitForSeconds(float seconds);
     public record RectTransform { public Vector2 localScale; }
     public class MonoBehaviour {
-        // Its own components first, then its children's.
         public List<object> components = [];
         public MonoBehaviour gameObject => this;
         public T GetComponent<T>() => components.OfType<T>().First();
